@@ -11,11 +11,11 @@ namespace T_Money_Controller {
     public class UseDatabase {
         // Dataフォルダのパス
         private readonly string DbPlace =
-            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + "T_Money_Controller";
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), DbFolderName);
 
         // データベースファイルのパス
         private readonly string DbFile =
-            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + "T_Money_Controller" + @"\" + "Kakeibo.db";
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), DbFolderName, DbFileName);
 
         private const string DbFolderName = "T_Money_Controller";
         private const string DbFileName = "Kakeibo.db";
