@@ -770,9 +770,8 @@ namespace T_Money_Controller {
                 using (SQLiteDataReader sdr = cmd.ExecuteReader()) {
                     // データの読み込み
                     while (sdr.Read()) {
-                        // Expects at least one row in the table, because MAX over no rows yields
-                        // NULL, which reads back as empty text that int.Parse cannot handle.
-                        intBuff = int.Parse(sdr["Max"].ToString());
+                        // MAX over no rows yields NULL; 0 is then returned.
+                        if (sdr["Max"] != DBNull.Value) intBuff = int.Parse(sdr["Max"].ToString());
                     }
                 }
                 db.Close();

@@ -114,6 +114,9 @@ namespace T_Money_Controller.Tests
             db.マスターテーブルの削除(20);
             Assert.Equal(19, db.DBMyListOfArticlesTableテーブルの最大値());
             Assert.DoesNotContain(db.DBMyListOfArticlesTableテーブルの読み込み().Data, x => x.ItemId == 20);
+
+            foreach (var item in db.DBMyListOfArticlesTableテーブルの読み込み().Data) db.マスターテーブルの削除(item.ItemId);
+            Assert.Equal(0, db.DBMyListOfArticlesTableテーブルの最大値());
         }
 
         [Fact]
