@@ -14,17 +14,17 @@ namespace T_Money_Controller
         public AllAccountsData SortByDate(AllAccountsData allData)      // データ集合体を年月日順に並び替える
         {
             AllAccountsData sortedData = new AllAccountsData();
-            IEnumerable<TableOfHouseholdAccounts> hoge;
+            IEnumerable<TableOfHouseholdAccounts> sortedEntries;
 
             if (allData.Data.Count > 0)
             {
                 // AccountDate is a yyyyMMdd string, so ordinal text order equals date order;
                 // OrderBy is stable, so same-date rows keep their original order.
-                hoge = allData.Data.OrderBy(x => x.AccountDate).ToArray<TableOfHouseholdAccounts>();        // 年月日順に並び替える
+                sortedEntries = allData.Data.OrderBy(x => x.AccountDate).ToArray<TableOfHouseholdAccounts>();        // 年月日順に並び替える
 
-                foreach(var fuga in hoge)
+                foreach(var entry in sortedEntries)
                 {
-                    sortedData.Data.Add(fuga);
+                    sortedData.Data.Add(entry);
                 }
             }
             else
