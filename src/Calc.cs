@@ -16,8 +16,8 @@ namespace T_Money_Controller
 
             if (allData.Data.Count > 0)
             {
-                int wkBalnceCash = 0;
-                int wkBalnceCard = 0;
+                int wkBalanceCash = 0;
+                int wkBalanceCard = 0;
 
                 // The same entry objects are updated in place and added to the result, so the
                 // input collection sees the new balances too.
@@ -27,10 +27,10 @@ namespace T_Money_Controller
 
                     // Balances are int, so a total beyond about 2.1 billion would overflow
                     // silently in the default unchecked context.
-                    wkBalnceCash += item.AccountCash;     // 現金収支を残高に加算する
-                    item.BalanceCash = wkBalnceCash;
-                    wkBalnceCard += item.AccountCard;     // カード収支を残高に加算する
-                    item.BalanceCard = wkBalnceCard;
+                    wkBalanceCash += item.AccountCash;     // 現金収支を残高に加算する
+                    item.BalanceCash = wkBalanceCash;
+                    wkBalanceCard += item.AccountCard;     // カード収支を残高に加算する
+                    item.BalanceCard = wkBalanceCard;
                     // Each entry opens a new database helper to look up its category name, so a
                     // long ledger means one lookup per row.
                     item.Item = new UseDatabase().品目の読み込み(item.ItemId);

@@ -11,13 +11,13 @@ namespace T_Money_Controller
         /// <summary>
         /// Any existing entries are cleared first, so the result holds only the preset rows.
         /// </summary>
-        public InputTableOfHouseholdAccounts(AllAccountsData allAcountData)     // 初期値を登録して家計簿データの集合体を作る
+        public InputTableOfHouseholdAccounts(AllAccountsData allAccountsData)     // 初期値を登録して家計簿データの集合体を作る
         {
             // Clearing first means calling this twice never duplicates rows.
-            allAcountData.Data.Clear();
+            allAccountsData.Data.Clear();
 
          // 20190901 繰り越し
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190901",
                 ItemId = 1,
@@ -28,7 +28,7 @@ namespace T_Money_Controller
 
             // Card income of 10,000 paired with the card spending of 10,000 below leaves the card
             // balance at 0 that day.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190901",
                 ItemId = 3,
@@ -38,7 +38,7 @@ namespace T_Money_Controller
             });
 
             // Spending is stored as a negative amount; the running balance simply adds it.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190901",
                 ItemId = 7,
@@ -48,7 +48,7 @@ namespace T_Money_Controller
             });
 
          // 20190903　ローソン
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190903",
                 ItemId = 8,
@@ -58,7 +58,7 @@ namespace T_Money_Controller
             });
 
          // 20190903　給料・母
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190903",
                 ItemId = 4,
@@ -69,7 +69,7 @@ namespace T_Money_Controller
 
             // Same day as the income above; cash after these four rows is 102,000 - 2,000 + 25,500
             // - 8,500 = 117,000.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190903",
                 ItemId = 10,
@@ -80,7 +80,7 @@ namespace T_Money_Controller
            
             // Item IDs must match a row in the category list, or the name lookup during balance
             // calculation has nothing to find.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190903",
                 ItemId = 11,
@@ -90,7 +90,7 @@ namespace T_Money_Controller
             });
 
          // 20190905　100円ショップ
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190905",
                 ItemId = 6,
@@ -100,7 +100,7 @@ namespace T_Money_Controller
             });
 
          // 20190905　海鮮丼
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190905",
                 ItemId = 18,
@@ -110,7 +110,7 @@ namespace T_Money_Controller
             });
 
          // 20190908　OK
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190908",
                 ItemId = 6,
@@ -120,7 +120,7 @@ namespace T_Money_Controller
             });
 
          // 20190908　ローソン
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190908",
                 ItemId = 12,
@@ -130,7 +130,7 @@ namespace T_Money_Controller
             });
 
          // 20190909　ランチ
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190909",
                 ItemId = 18,
@@ -140,7 +140,7 @@ namespace T_Money_Controller
             });
 
          // 20190915　フリマ
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190915",
                 ItemId = 18,
@@ -150,7 +150,7 @@ namespace T_Money_Controller
             });
 
          // 20190917　電気・ガス・水道・通信料・au・保険・パソ保
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190917",
                 ItemId = 14,
@@ -160,7 +160,7 @@ namespace T_Money_Controller
             });
 
             // Two rows may share an item ID and date; the memo tells them apart.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190917",
                 ItemId = 14,
@@ -170,7 +170,7 @@ namespace T_Money_Controller
             });
 
             // Cash outflows on this date total 32,855 + 17,168 + 4,200 + 2,300 = 56,523.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190917",
                 ItemId = 9,
@@ -180,7 +180,7 @@ namespace T_Money_Controller
             });
 
             // Same item ID as the row above, distinguished only by memo.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190917",
                 ItemId = 9,
@@ -190,7 +190,7 @@ namespace T_Money_Controller
             });
 
          // 20190921　 au
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190921",
                 ItemId = 3,
@@ -200,7 +200,7 @@ namespace T_Money_Controller
             });
 
          // 20190921　 友好費
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190921",
                 ItemId = 19,
@@ -210,7 +210,7 @@ namespace T_Money_Controller
             });
 
          // 20190921　 生活費
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190921",
                 ItemId = 6,
@@ -221,7 +221,7 @@ namespace T_Money_Controller
 
             // Card after this date's rows is 15,000 - 5,000 - 5,000 - 5,000 = 0 before earlier
             // card balance is counted.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190921",
                 ItemId = 7,
@@ -231,7 +231,7 @@ namespace T_Money_Controller
             });
 
          // 20190924　外食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190924",
                 ItemId = 19,
@@ -241,7 +241,7 @@ namespace T_Money_Controller
             });
 
          // 20190928　外食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20190928",
                 ItemId = 19,
@@ -251,7 +251,7 @@ namespace T_Money_Controller
             });
 
          // 20191001　OK
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191001",
                 ItemId = 3,
@@ -261,7 +261,7 @@ namespace T_Money_Controller
             });
 
             // Cash and card amounts are kept in separate fields; a row sets only one of them.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191001",
                 ItemId = 6,
@@ -271,7 +271,7 @@ namespace T_Money_Controller
             });
 
             // Card spending sits in AccountCard, so it never affects the cash balance.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191001",
                 ItemId = 7,
@@ -281,7 +281,7 @@ namespace T_Money_Controller
             });
 
             // Rows within a date are not ordered by type; the balance follows insertion order.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191001",
                 ItemId = 8,
@@ -291,7 +291,7 @@ namespace T_Money_Controller
             });
 
          // 20191003　給料年金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191003",
                 ItemId = 4,
@@ -302,7 +302,7 @@ namespace T_Money_Controller
 
             // Income and its outgoing rows on the same date: 24,500 - 8,500 - 10,000 - 3,000 -
             // 2,000 = 1,000 net cash.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191003",
                 ItemId = 10,
@@ -312,7 +312,7 @@ namespace T_Money_Controller
             });
 
             // Amounts are whole yen stored as int.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191003",
                 ItemId = 11,
@@ -323,7 +323,7 @@ namespace T_Money_Controller
 
             // Each row is independent; the sum of this date's rows drives the running cash
             // balance.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191003",
                 ItemId = 12,
@@ -333,7 +333,7 @@ namespace T_Money_Controller
             });
 
             // Last row of this date group.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191003",
                 ItemId = 13,
@@ -343,7 +343,7 @@ namespace T_Money_Controller
             });
 
             //　20191010 100均、ローソン
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191010",
                 ItemId = 6,
@@ -353,7 +353,7 @@ namespace T_Money_Controller
             });
 
             // Card withdrawal paired with the cash spending row above on the same date.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191010",
                 ItemId = 7,
@@ -363,7 +363,7 @@ namespace T_Money_Controller
             });
 
            // 20191015　年金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191015",
                 ItemId = 5,
@@ -373,7 +373,7 @@ namespace T_Money_Controller
             });
 
          // 20191016　電気・ガス・水道・通信料・au・パソ保
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191016",
                 ItemId = 14,
@@ -383,7 +383,7 @@ namespace T_Money_Controller
             });
 
             // Same item ID as the previous row, separated by memo.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191016",
                 ItemId = 14,
@@ -393,7 +393,7 @@ namespace T_Money_Controller
             });
 
             // Repeats the monthly pattern; sums to the same 4,200 as the earlier months.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191016",
                 ItemId = 9,
@@ -404,7 +404,7 @@ namespace T_Money_Controller
 
             // Cash outflows this date before the next row: 33,500 + 18,700 + 4,200 + 2,300 =
             // 58,700.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191016",
                 ItemId = 9,
@@ -414,7 +414,7 @@ namespace T_Money_Controller
             });
 
             // 20191016　母返還
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191016",
                 ItemId = 15,             
@@ -423,7 +423,7 @@ namespace T_Money_Controller
                 AccountCard = 0         // 30,000円 
             });
          // 20191021　au
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191021",
                 ItemId = 3,
@@ -433,7 +433,7 @@ namespace T_Money_Controller
             });
 
             // 20191021 100均
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191021",
                 ItemId = 6,
@@ -443,7 +443,7 @@ namespace T_Money_Controller
             });
 
             // Card spending paired with the cash spending row above.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191021",
                 ItemId = 7,
@@ -453,7 +453,7 @@ namespace T_Money_Controller
             });
 
             // 20191021　旅行代金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191021",
                 ItemId = 16,
@@ -463,7 +463,7 @@ namespace T_Money_Controller
             });
 
             // 20191101 給料年金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 4,
@@ -474,7 +474,7 @@ namespace T_Money_Controller
 
             // Same-date group: 29,500 income less 8,500, 10,000, 3,000, 2,000 leaves 6,000 net
             // cash.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 10,
@@ -484,7 +484,7 @@ namespace T_Money_Controller
             });
 
             // Amount stored negative as spending.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 11,
@@ -494,7 +494,7 @@ namespace T_Money_Controller
             });
 
             // Amount stored negative as spending.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 12,
@@ -504,7 +504,7 @@ namespace T_Money_Controller
             });
 
             // Amount stored negative as spending.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 13,
@@ -514,7 +514,7 @@ namespace T_Money_Controller
             });
 
             //　20191101 ローソン
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 8,
@@ -524,7 +524,7 @@ namespace T_Money_Controller
             });
 
             //　20191101 100均金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 6,
@@ -535,7 +535,7 @@ namespace T_Money_Controller
 
             // Card withdrawal paired with the cash row above; card net change so far this date is
             // -5,000.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 7,
@@ -545,7 +545,7 @@ namespace T_Money_Controller
             });
 
             // 20191101 au
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191101",
                 ItemId = 3,
@@ -555,7 +555,7 @@ namespace T_Money_Controller
             });
 
          // 20191105　朝食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191105",
                 ItemId = 18,
@@ -565,7 +565,7 @@ namespace T_Money_Controller
             });
 
             //　20191110 100均金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191110",
                 ItemId = 6,
@@ -575,7 +575,7 @@ namespace T_Money_Controller
             });
 
             // Card withdrawal paired with the cash row above.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191110",
                 ItemId = 7,
@@ -585,7 +585,7 @@ namespace T_Money_Controller
             });
 
             // 20191116　電気・ガス・水道・通信料・au・パソ保
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191116",
                 ItemId = 14,
@@ -595,7 +595,7 @@ namespace T_Money_Controller
             });
 
             // Same item ID as the previous row, separated by memo.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191116",
                 ItemId = 14,
@@ -605,7 +605,7 @@ namespace T_Money_Controller
             });
 
             // Same item ID as the next row, separated by memo.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191116",
                 ItemId = 9,
@@ -615,7 +615,7 @@ namespace T_Money_Controller
             });
 
             // Cash outflows on this date total 33,500 + 18,700 + 4,200 + 2,300 = 58,700.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191116",
                 ItemId = 9,
@@ -624,7 +624,7 @@ namespace T_Money_Controller
                 AccountCard = 0         // 2,300円
             });
          // 20191120　朝食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191120",
                 ItemId = 18,
@@ -634,7 +634,7 @@ namespace T_Money_Controller
             });
 
             // 20191121 au
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191121",
                 ItemId = 3,
@@ -644,7 +644,7 @@ namespace T_Money_Controller
             });
 
             // 20191121 100均金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191121",
                 ItemId = 6,
@@ -654,7 +654,7 @@ namespace T_Money_Controller
             });
 
             // Card withdrawal paired with the cash row above.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191121",
                 ItemId = 7,
@@ -664,7 +664,7 @@ namespace T_Money_Controller
             });
 
             // 20191122　昼食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191122",
                 ItemId = 18,
@@ -674,7 +674,7 @@ namespace T_Money_Controller
             });
 
             // 20191201　ローソン
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191201",
                 ItemId = 8,
@@ -684,7 +684,7 @@ namespace T_Money_Controller
             });
 
             // 20191201 100均金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191201",
                 ItemId = 6,
@@ -694,7 +694,7 @@ namespace T_Money_Controller
             });
 
             // Card withdrawal paired with the cash row above.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191201",
                 ItemId = 7,
@@ -704,7 +704,7 @@ namespace T_Money_Controller
             });
 
             // 20191202　外食
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191202",
                 ItemId = 18,
@@ -714,7 +714,7 @@ namespace T_Money_Controller
             });
 
             // 20191210 100均金
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191210",
                 ItemId = 6,
@@ -725,7 +725,7 @@ namespace T_Money_Controller
 
             // Last preset row; any rows added later must use dates that sort after this one to
             // keep running balances in time order.
-            allAcountData.Data.Add(new TableOfHouseholdAccounts
+            allAccountsData.Data.Add(new TableOfHouseholdAccounts
             {
                 AccountDate = "20191210",
                 ItemId = 7,
