@@ -20,7 +20,7 @@ namespace T_Money_Controller
             {
                 // AccountDate is a yyyyMMdd string, so ordinal text order equals date order;
                 // OrderBy is stable, so same-date rows keep their original order.
-                sortedEntries = allData.Data.OrderBy(x => x.AccountDate).ToArray<TableOfHouseholdAccounts>();        // 年月日順に並び替える
+                sortedEntries = allData.Data.OrderBy(x => x.AccountDate).ToArray();        // 年月日順に並び替える
 
                 foreach(var entry in sortedEntries)
                 {
